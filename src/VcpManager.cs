@@ -37,9 +37,7 @@ namespace HP.Displays.Monitor.HP
         {
             // The lookup is delegated unchanged, so these monitors use the shared byte-to-function
             // mapping; put vendor-specific codes here rather than in the base class.
-            var valVcpFunc = base.GetVcpFunctionOfByte(vcpCommandByte);
-
-            return valVcpFunc;
+            return base.GetVcpFunctionOfByte(vcpCommandByte);
         }
 
         /// <summary>
@@ -51,9 +49,7 @@ namespace HP.Displays.Monitor.HP
         {
             // The subcode is passed through unchanged, so any byte pair the shared mapping does
             // not know resolves exactly as the base method decides.
-            var valVcpFunc = base.GetVcpFunctionOfByte(vcpCommandByte, subCodeByte);
-
-            return valVcpFunc;
+            return base.GetVcpFunctionOfByte(vcpCommandByte, subCodeByte);
         }
 
         /// <summary>
@@ -78,9 +74,7 @@ namespace HP.Displays.Monitor.HP
         {
             // The VCP command is passed along because the same sub-option byte can mean different
             // sub-functions under different commands.
-            var valSubVcpFunc = base.GetSubVcpFunctionOfByte(subVcpCommandByte, vcpCommand);
-
-            return valSubVcpFunc;
+            return base.GetSubVcpFunctionOfByte(subVcpCommandByte, vcpCommand);
         }
     }
 }
